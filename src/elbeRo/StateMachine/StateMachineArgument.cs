@@ -1,6 +1,5 @@
 using System;
 using UnityEngine;
-using Prime31;
 
 namespace elbeRo.StateMachine {
 	/// <summary>

@@ -1,12 +1,8 @@
 using System;
-using HorseHotel.Audio;
 using HorseHotel.Data;
-using HorseHotel.Data.TaskData;
-using HorseHotel.Framework;
 using HorseHotel.GameLogic.Horses;
 using HorseHotel.GameLogic.Minigames;
 using HorseHotel.GameLogic.Minigames.StateMachine;
-using HorseHotel.UI;
 using UnityEngine;
 
 namespace HorseHotel.GameLogic.Agent

@@ -1,0 +1,7 @@
+using HorseHotel.GameLogic.Agent;
+
+namespace HorseHotel.Data {
+	public interface IAgentRecord {
+		IAgentController Controller { get; set; }
+	}
+}

@@ -1,0 +1,4 @@
+namespace HorseHotel.GameLogic.Agent {
+	public interface IAgentController {
+	}
+}

@@ -1,0 +1,6 @@
+using UnityEngine;
+
+namespace HorseHotel.GameLogic.Horses {
+	public abstract class AbstractHorseAgent : MonoBehaviour {
+	}
+}

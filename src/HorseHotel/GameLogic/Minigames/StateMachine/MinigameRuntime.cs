@@ -1,0 +1,4 @@
+namespace HorseHotel.GameLogic.Minigames.StateMachine {
+	public class MinigameRuntime {
+	}
+}

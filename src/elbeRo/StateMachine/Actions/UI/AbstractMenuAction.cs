@@ -1,0 +1,8 @@
+using UnityEngine;
+
+namespace elbeRo.StateMachine.Actions.UI {
+	public abstract class AbstractMenuAction : AbstractStateMachineAction {
+		[SerializeField]
+		protected string menuName;
+	}
+}

@@ -1,0 +1,53 @@
+using System;
+using UnityEngine;
+
+namespace elbeRo.StateMachine {
+	/// <summary>
+	/// Runs one state at a time and enters the state that the first transition whose conditions all
+	/// validate leads to.
+	/// </summary>
+	public sealed class FiniteStateMachine : MonoBehaviour {
+		[SerializeField]
+		private State[] states;
+
+		public State CurrentState { get; private set; }
+
+		private void Start() {
+			Enter(states[0]);
+		}
+
+		private void Update() {
+			foreach (AbstractStateMachineAction action in CurrentState.actions) {
+				action.OnStateUpdated();
+			}
+			foreach (Transition transition in CurrentState.transitions) {
+				if (Array.TrueForAll(transition.conditions, condition => condition.Validate())) {
+					Enter(states[transition.target]);
+					return;
+				}
+			}
+		}
+
+		private void Enter(State state) {
+			CurrentState = state;
+			foreach (AbstractStateMachineAction action in state.actions) {
+				action.OnStateEnter();
+			}
+		}
+
+		[Serializable]
+		public class State {
+			public AbstractStateMachineAction[] actions = { };
+			public Transition[] transitions = { };
+		}
+
+		[Serializable]
+		public class Transition {
+			public SerializedCondition[] conditions;
+			/// <summary>
+			/// Index into states.
+			/// </summary>
+			public int target;
+		}
+	}
+}

@@ -1,0 +1,5 @@
+namespace elbeRo.StateMachine {
+	public interface IStateMachineCondition {
+		bool Validate();
+	}
+}
