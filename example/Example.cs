@@ -1,5 +1,5 @@
 #:project ../src/Assembly-CSharp.csproj
-// Plays the engine's part: builds a small scene as a scene file would, then plays three frames.
+// Plays the engine's part: builds a small scene and plays three frames.
 using elbeRo.StateMachine;
 using elbeRo.StateMachine.Actions.NavMeshAgent;
 using elbeRo.StateMachine.Actions.UI;
@@ -14,17 +14,17 @@ GameObject target = new GameObject("Target");
 target.transform.position = new Vector3(3, 0, 4);
 GameObject agent = new GameObject("Agent");
 NavMeshAgent navMeshAgent = agent.AddComponent<NavMeshAgent>();
-TriggerParameter menuClosed = new TriggerParameter();
+TriggerParameter closed = new TriggerParameter();
 FiniteStateMachine.State walk = new FiniteStateMachine.State()
 	.Set("actions", new[] { agent.AddComponent<SetDestination>().Set("target", new GameObjectParameter().Set("value", target)) })
 	.Set("transitions", new[] { new FiniteStateMachine.Transition().Set("conditions", new[] { agent.AddComponent<HasReachedTarget>().Set("equals", true) }).Set("target", 1) });
-FiniteStateMachine.State closeMenu = new FiniteStateMachine.State()
-	.Set("actions", new[] { agent.AddComponent<DeactivateMenu>().Set("menuName", "Pause").Set("finishedTrigger", new TriggerParameter().Set("parameter", menuClosed)) });
-FiniteStateMachine machine = agent.AddComponent<FiniteStateMachine>().Set("states", new[] { walk, closeMenu });
+FiniteStateMachine.State close = new FiniteStateMachine.State()
+	.Set("actions", new[] { agent.AddComponent<DeactivateMenu>().Set("menuName", "Pause").Set("finishedTrigger", new TriggerParameter().Set("parameter", closed)) });
+FiniteStateMachine machine = agent.AddComponent<FiniteStateMachine>().Set("states", new[] { walk, close });
 
 for (int frame = 1; frame <= 3; frame++) {
 	PlayerLoop.Update();
-	Console.WriteLine($"frame {frame}: state {(machine.CurrentState == walk ? "walk" : "close menu")}, agent at {Show(agent.transform.position)}, destination {Show(navMeshAgent.destination)}, menu open {pause.gameObject.activeSelf}, trigger {menuClosed.Value}");
+	Console.WriteLine($"{frame}: {(machine.CurrentState == walk ? "walk" : "close")}, at {Show(agent.transform.position)} to {Show(navMeshAgent.destination)}, menu open {pause.gameObject.activeSelf}, trigger {closed.Value}");
 	agent.transform.position = navMeshAgent.destination;
 }
 

@@ -1,12 +1,10 @@
-// A stand-in for the Unity engine, not the engine: only what the scripts, the tests and the example
-// call. It has one scene, draws nothing, and its NavMeshAgent does not walk.
+// A stand-in for the Unity engine, not the engine: one scene, only what the scripts call.
 using System;
 using System.Collections.Generic;
 using System.Linq;
 using System.Reflection;
 
 namespace UnityEngine {
-	[AttributeUsage(AttributeTargets.Field)]
 	public sealed class SerializeField : Attribute {
 	}
 
@@ -16,12 +14,7 @@ namespace UnityEngine {
 	}
 
 	public static class Application {
-		/// <summary>
-		/// The stand-in is a desktop player.
-		/// </summary>
-		public static bool isWebPlayer {
-			get { return false; }
-		}
+		public static readonly bool isWebPlayer = false;
 	}
 
 	public struct Vector3 {
@@ -36,7 +29,7 @@ namespace UnityEngine {
 		}
 
 		public static float Distance(Vector3 a, Vector3 b) {
-			return (float)Math.Sqrt((a.x - b.x) * (a.x - b.x) + (a.y - b.y) * (a.y - b.y) + (a.z - b.z) * (a.z - b.z));
+			return new System.Numerics.Vector3(a.x - b.x, a.y - b.y, a.z - b.z).Length();
 		}
 	}
 
@@ -56,38 +49,34 @@ namespace UnityEngine {
 	}
 
 	public class GameObject : Object {
-		internal static readonly List<GameObject> scene = new List<GameObject>();
-		internal readonly List<Component> components = new List<Component>();
+		internal static readonly List<GameObject> scene = new();
+		internal readonly List<Component> components = new();
+
+		public string name;
 
 		public GameObject(string name) {
 			this.name = name;
 			scene.Add(this);
 		}
 
-		public string name { get; set; }
 		public bool activeSelf { get; private set; } = true;
-		public Transform transform { get; } = new Transform();
+		public Transform transform { get; } = new();
 
 		public void SetActive(bool value) {
 			activeSelf = value;
 		}
 
-		/// <summary>
-		/// As the engine does, fills each null field of a [Serializable] class that can be made, then
-		/// calls Awake.
-		/// </summary>
 		public T AddComponent<T>() where T : Component, new() {
 			T component = new T();
 			component.gameObject = this;
 			components.Add(component);
-			for (Type type = typeof(T); type != null; type = type.BaseType) {
-				foreach (FieldInfo field in type.GetFields(Scene.Members)) {
-					if (field.GetValue(component) == null && field.FieldType.IsDefined(typeof(SerializableAttribute), false) && field.FieldType.GetConstructor(Type.EmptyTypes) != null) {
-						field.SetValue(component, Activator.CreateInstance(field.FieldType));
-					}
+			// As in the engine, no field of a [Serializable] class that can be made stays null.
+			foreach (FieldInfo field in typeof(T).GetFields(PlayerLoop.Members)) {
+				if (field.GetValue(component) == null && field.FieldType.IsDefined(typeof(SerializableAttribute), false) && field.FieldType.GetConstructor(Type.EmptyTypes) != null) {
+					field.SetValue(component, Activator.CreateInstance(field.FieldType));
 				}
 			}
-			Scene.Send(component, "Awake");
+			PlayerLoop.Send(component, "Awake");
 			return component;
 		}
 
@@ -136,38 +125,28 @@ namespace UnityEngine {
 	}
 
 	public static class PlayerLoop {
-		/// <summary>
-		/// Plays one frame: Start on a component's first frame, then Update, on every active game object.
-		/// </summary>
+		internal const BindingFlags Members = BindingFlags.Instance | BindingFlags.Public | BindingFlags.NonPublic;
+
 		public static void Update() {
 			foreach (GameObject gameObject in GameObject.scene.Where(active => active.activeSelf)) {
 				foreach (Component component in gameObject.components) {
 					if (!component.started) {
 						component.started = true;
-						Scene.Send(component, "Start");
+						Send(component, "Start");
 					}
-					Scene.Send(component, "Update");
+					Send(component, "Update");
 				}
 			}
 		}
-	}
 
-	public static class Scene {
-		internal const BindingFlags Members = BindingFlags.Instance | BindingFlags.Public | BindingFlags.NonPublic;
-
-		/// <summary>
-		/// Sets a serialized field, as a scene file does.
-		/// </summary>
+		// Sets a serialized field, as a scene file does.
 		public static T Set<T>(this T target, string field, object value) {
 			((FieldInfo)Find(target, field)).SetValue(target, value);
 			return target;
 		}
 
 		internal static void Send(object target, string method) {
-			MethodInfo found = Find(target, method) as MethodInfo;
-			if (found != null) {
-				found.Invoke(target, null);
-			}
+			(Find(target, method) as MethodInfo)?.Invoke(target, null);
 		}
 
 		private static MemberInfo Find(object target, string name) {

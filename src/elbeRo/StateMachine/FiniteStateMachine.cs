@@ -2,10 +2,6 @@ using System;
 using UnityEngine;
 
 namespace elbeRo.StateMachine {
-	/// <summary>
-	/// Runs one state at a time and enters the state that the first transition whose conditions all
-	/// validate leads to.
-	/// </summary>
 	public sealed class FiniteStateMachine : MonoBehaviour {
 		[SerializeField]
 		private State[] states;
@@ -44,9 +40,7 @@ namespace elbeRo.StateMachine {
 		[Serializable]
 		public class Transition {
 			public SerializedCondition[] conditions;
-			/// <summary>
-			/// Index into states.
-			/// </summary>
+			// Index into states.
 			public int target;
 		}
 	}

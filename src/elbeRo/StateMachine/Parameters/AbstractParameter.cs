@@ -7,9 +7,7 @@ namespace elbeRo.StateMachine.Parameters {
 		[SerializeField]
 		private T value;
 
-		/// <summary>
-		/// The state machine's shared parameter that this field refers to, or null.
-		/// </summary>
+		// The state machine's shared parameter that this refers to, or null.
 		[SerializeField]
 		private AbstractParameter<T> parameter;
 

@@ -7,9 +7,6 @@ namespace elbeRo.UI.Window {
 		[SerializeField]
 		private Menu[] menus;
 
-		/// <summary>
-		/// The last open menu.
-		/// </summary>
 		public Menu CurrentMenu {
 			get { return Array.FindLast(menus, menu => menu.gameObject.activeSelf); }
 		}
