@@ -8,7 +8,6 @@ namespace elbeRo.StateMachine.Actions.UI
     [AddComponentMenu("UI/Deactivate Menu")]
     public sealed class DeactivateMenu : AbstractMenuAction
     {
-        // Fields
         [SerializeField]
         private bool immediately;
 
@@ -16,7 +15,6 @@ namespace elbeRo.StateMachine.Actions.UI
         [Parameter(AllowedType = ParameterAttribute.Type.ParameterReference, Optional = ParameterAttribute.OptionalType.Optional)]
         private TriggerParameter finishedTrigger;
 
-        // Methods
         public override void OnStateEnter()
         {
             base.OnStateEnter();
